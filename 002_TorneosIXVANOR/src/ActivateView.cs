@@ -39,18 +39,18 @@ public sealed class ActivateView : AuthView
         {
             if (!Rules.IsCompleteKey(key.Text) || name.Text.Trim().Length == 0)
             {
-                Show(Error, "Revisa la key: son 4 grupos de 5."); return;
+                Ui.Show(Error, "Revisa la key: son 4 grupos de 5."); return;
             }
             // Disabled while the request runs so a second click cannot start a parallel
             // activation; finally re-enables it on success and failure alike.
             activate!.IsEnabled = false;
-            Show(Error, null);
+            Ui.Show(Error, null);
             try { await model.ActivateAsync(key.Text, name.Text.Trim()); }
             catch (Exception ex)
             {
                 // Known server codes get a specific message; any other failure falls back to the
                 // generic description.
-                Show(Error, Code(ex) switch
+                Ui.Show(Error, Code(ex) switch
                 {
                     "LICENSE_NOT_FOUND" => "Esa key no existe. Revisa que esté bien escrita.",
                     "LICENSE_NOT_ACTIVE" or "LICENSE_REVOKED" => "Esa key está suspendida o revocada. Habla con quien te la dio.",
@@ -66,7 +66,7 @@ public sealed class ActivateView : AuthView
               "Escribe la key que te dio el organizador." +
               (model.Session?.User?.Name is { } who ? $" Entraste como {who}." : ""),
               Stack(12, key, name,
-                    Text("Así aparece en el panel de licencias, para reconocerlo si hay que liberarlo.", dim: true, size: 12)),
+                    Text("Así aparece en el panel de licencias, para reconocerlo si hay que liberarlo.", muted: true, size: 12)),
               Row(12, Plain("Usar otra cuenta", async () => await model.LogoutAsync()), activate));
     }
 }

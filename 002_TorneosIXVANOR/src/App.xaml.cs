@@ -25,9 +25,9 @@ namespace TorneosIXVANOR
     public partial class App : global::Microsoft.UI.Xaml.Application
     {
 
-        private MainWindow window;
+        private TorneosIXVANOR.MainWindow? window;
 
-        public static Window MainWindow { get; private set; }
+        public static Window? MainWindow { get; private set; }
 
         public App()
         {
@@ -40,7 +40,7 @@ namespace TorneosIXVANOR
         /// </summary>
         protected async override void OnLaunched(LaunchActivatedEventArgs args)
         {
-            window = new MainWindow();
+            window = new TorneosIXVANOR.MainWindow();
             MainWindow = window;
             window.Activate();
             await window.StartAsync();

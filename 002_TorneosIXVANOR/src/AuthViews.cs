@@ -11,7 +11,7 @@ public abstract class AuthView : UserControl
 
     protected void Build(string title, string subtitle, UIElement form, UIElement actions)
     {
-        var card = Ui.Card(Ui.Stack(16, Ui.Text("Torneos IXVANOR", subtle: true), Ui.Title(title), Ui.Text(subtitle, subtle: true), form, Error, actions));
+        var card = Ui.Card(Ui.Stack(16, Ui.Text("Torneos IXVANOR", muted: true), Ui.Title(title), Ui.Text(subtitle, muted: true), form, Error, actions));
         card.Width = 460;
         card.HorizontalAlignment = HorizontalAlignment.Center;
         card.VerticalAlignment = VerticalAlignment.Center;

@@ -17,7 +17,7 @@ public sealed class CategoryView : UserControl
     private readonly Guid id;
     private readonly Action back;
     private readonly InfoBar error = Ui.ErrorBar();
-    private readonly Pivot tabs = [];
+    private readonly Pivot tabs = new();
     private Category? category;
     private List<Registration> registrations = [];
     private List<Group> groups = [];
@@ -102,12 +102,12 @@ public sealed class CategoryView : UserControl
         Tab("Jugadores", Players());
         // Knockout categories have no groups, so the group and standings tabs are left out; round
         // robin has no bracket.
-        if (category.Format != CategoryInput_format.KnockOut)
+        if (category.Format != CategoryInput_format.BRACKET_ONLY)
         {
             Tab("Grupos", Groups());
             Tab("Posiciones", StandingsView());
         }
-        if (category.Format != CategoryInput_format.RoundRobin) Tab("Llave", BracketView());
+        if (category.Format != CategoryInput_format.GROUPS_ONLY) Tab("Llave", BracketView());
         Tab("Partidos", Ui.Stack(6, AllMatches().Select(m => TournamentView.MatchRow(m, false, () => Result(m))).ToArray()));
 
         // al refrescar los datos la pestana activa se mantiene
@@ -317,7 +317,7 @@ public sealed class CategoryView : UserControl
 
         foreach (var g in groups)
         {
-            var played = g.Matches?.Count(m => m.Status == Match_status.PLAYED) ?? 0;
+            var played = g.Matches?.Count(m => m.Status == Match_status.Approved) ?? 0;
             var card = Ui.Stack(6,
                 Ui.Text($"{g.Name} · {played} de {g.Matches?.Count ?? 0} jugados", false, 16),
                 Ui.Text(string.Join(" · ", (g.Members ?? []).Select(m => m.Name)), true, 12));
@@ -383,7 +383,7 @@ public sealed class CategoryView : UserControl
         var page = Ui.Stack(12);
         if (bracket is null)
         {
-            page.Children.Add(Ui.Text(category!.Format == CategoryInput_format.KnockOut
+            page.Children.Add(Ui.Text(category!.Format == CategoryInput_format.BRACKET_ONLY
                 ? "Se arma con los inscritos, sembrados por ranking."
                 : "Se arma con los clasificados cuando terminan los grupos.", muted: true));
             page.Children.Add(Ui.Primary("Generar la llave", () => Act(() => model.Api.Categories[id].Bracket.PostAsync())));
@@ -407,17 +407,17 @@ public sealed class CategoryView : UserControl
                 // se carga o corrige, o se invierten los jugadores del cruce
                 {
                     var card = Ui.Card(Ui.Stack(4,
-                        Ui.Text(Ui.PlayerName(m.P1) + "  " + (m.Status == Match_status.SCHEDULED ? "" : m.P1Score?.ToString())),
-                        Ui.Text(Ui.PlayerName(m.P2) + "  " + (m.Status == Match_status.SCHEDULED ? "" : m.P2Score?.ToString()))), 10);
+                        Ui.Text(Ui.PlayerName(m.P1) + "  " + (m.Status == Match_status.Pending ? "" : m.P1Score?.ToString())),
+                        Ui.Text(Ui.PlayerName(m.P2) + "  " + (m.Status == Match_status.Pending ? "" : m.P2Score?.ToString()))), 10);
                     var flyout = new MenuFlyout();
                     var result = new MenuFlyoutItem
                     {
-                        Text = m.Status == Match_status.PLAYED ? "Corregir resultado" : "Cargar resultado",
+                        Text = m.Status == Match_status.Approved ? "Corregir resultado" : "Cargar resultado",
                         IsEnabled = m.P1?.Player is not null && m.P2?.Player is not null,
                     };
                     result.Click += (_, _) => Result(m);
                     // Swapping is only offered before the match is played.
-                    var swap = new MenuFlyoutItem { Text = "Invertir jugadores", IsEnabled = m.Status == Match_status.SCHEDULED };
+                    var swap = new MenuFlyoutItem { Text = "Invertir jugadores", IsEnabled = m.Status == Match_status.Pending };
                     swap.Click += (_, _) => Act(() => model.Api.Matches[m.Id!.Value].Swap.PostAsync());
                     flyout.Items.Add(result);
                     flyout.Items.Add(swap);

@@ -41,7 +41,7 @@ public static class ConflictsDialog
                         item.Local?.AdditionalData, item.Server?.AdditionalData);
                     foreach (var change in changes)
                         panel.Children.Add(Ui.Text(
-                            $"{change.Label}: en este equipo «{change.Local}», desde la web «{change.Server}»", subdued: true, size: 12));
+                            $"{change.Label}: en este equipo «{change.Local}», desde la web «{change.Server}»", muted: true, size: 12));
                 }
                 // Copied into a local so each card's buttons resolve their own conflict.
                 var id = conflict.Id!.Value;
@@ -78,7 +78,7 @@ public static class ConflictsDialog
             {
                 MaxHeight = 560,
                 Content = Ui.Stack(12,
-                    Ui.Text("Alguien cambió este torneo desde el sitio mientras lo operabas acá. Si lo descartas, el sitio vuelve a quedar como lo tienes en este equipo.", subdued: true, size: 14),
+                    Ui.Text("Alguien cambió este torneo desde el sitio mientras lo operabas acá. Si lo descartas, el sitio vuelve a quedar como lo tienes en este equipo.", muted: true, size: 14),
                     error, list),
             },
         };

@@ -27,7 +27,7 @@ public sealed class MainView : UserControl
     /// Starts as a single space rather than empty so the bottom bar keeps its height before the
     /// first status arrives.
     /// </summary>
-    readonly TextBlock strip = Ui.Text(" ", whiteSpace: true, size: 14);
+    readonly TextBlock strip = Ui.Text(" ", muted: true, size: 14);
     string? selected;
 
     public MainView(AppModel model)
@@ -131,8 +131,8 @@ public sealed class MainView : UserControl
                     Tag = t.Id.ToString(),
                     Content = Ui.Stack(2,
                         Ui.Text(t.Name ?? ""),
-                        Ui.Text(Ui.Date(t.Date) + " · " + Ui.Status(t.Status), whiteSpace: true, size: 12),
-                        Ui.Text(DescribeSync(t.Sync), whiteSpace: true, size: 12)),
+                        Ui.Text(Ui.Date(t.Date) + " · " + Ui.Status(t.Status), muted: true, size: 12),
+                        Ui.Text(DescribeSync(t.Sync), muted: true, size: 12)),
                 };
                 nav.MenuItems.Add(item);
                 if (t.Id.ToString() == selected) nav.SelectedItem = item;
@@ -147,7 +147,7 @@ public sealed class MainView : UserControl
             {
                 detail.Content = Ui.Stack(12,
                     Ui.Title("Crea tu primer torneo", 22),
-                    Ui.Text("Necesitas conexión solo para crearlo: después se opera sin internet.", whiteSpace: true),
+                    Ui.Text("Necesitas conexión solo para crearlo: después se opera sin internet.", muted: true),
                     Ui.Primary("Nuevo torneo", NewTournament));
                 ((FrameworkElement)detail.Content).HorizontalAlignment = HorizontalAlignment.Center;
                 ((FrameworkElement)detail.Content).VerticalAlignment = VerticalAlignment.Center;

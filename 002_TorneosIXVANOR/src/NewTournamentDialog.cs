@@ -117,7 +117,7 @@ public static class NewTournamentDialog
                 return;
             }
 
-            // Index 1 is the public option: it sends Scheduled status and turns on
+            // Index 1 is the public option: it sends Registration status and turns on
             // self-registration for every category; index 0 sends a Draft.
             var isOpen = open.SelectedIndex == 1;
             // The picker can be cleared, leaving Date null; today is used then.
@@ -131,7 +131,7 @@ public static class NewTournamentDialog
                     Date = new Microsoft.Kiota.Abstractions.Date(day.Year, day.Month, day.Day),
                     VenueName = string.IsNullOrWhiteSpace(venue.Text) ? null : venue.Text.Trim(),
                     City = string.IsNullOrWhiteSpace(city.Text) ? null : city.Text.Trim(),
-                    Status = isOpen ? TournamentInput_status.Scheduled : TournamentInput_status.Draft,
+                    Status = isOpen ? TournamentInput_status.Registration : TournamentInput_status.Draft,
                     Categories = picked.Select(c => Input(Draft(
                         ((ContentControl)c.on).Content!.ToString()!,
                         c.format.SelectedIndex,

@@ -30,7 +30,7 @@ public static class Program
             // and streaming updates can touch the UI.
             SynchronizationContext.SetSynchronizationContext(
                 new DispatcherQueueSynchronizationContext(DispatcherQueue.GetForCurrentThread()));
-            _ = new App();
+            new App();
         });
     }
 }

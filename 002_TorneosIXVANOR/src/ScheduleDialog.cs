@@ -66,7 +66,7 @@ public static class ScheduleDialog
             }
 
             var all = groups.SelectMany(g => g.Matches ?? new List<Match>())
-                .Where(m => m.Status != Match_status.Finished)
+                .Where(m => m.Status != Match_status.Approved)
                 .ToList();
             // Group matches with no round number fall into round 0 here, but the filter below
             // compares against the raw value, so those matches end up in no list.
@@ -80,7 +80,7 @@ public static class ScheduleDialog
                 // A bracket match is offered only once both players are known; bracket rounds left
                 // empty after filtering are not listed.
                 var ms = (bracketRound.Matches ?? new List<Match>())
-                    .Where(m => m.Status != Match_status.Finished && m.P1?.Player is not null && m.P2?.Player is not null)
+                    .Where(m => m.Status != Match_status.Approved && m.P1?.Player is not null && m.P2?.Player is not null)
                     .ToList();
                 if (ms.Count > 0)
                 {

@@ -30,15 +30,15 @@ public sealed class SettingsView : UserControl
                 : model.LicensingDisabled ? "Modo desarrollo: sin servicio de licencias." : "Sin sesión."),
             Ui.Text("Este equipo", size: 18),
             Ui.Text($"Equipo: {session?.Device?.Name ?? "Sin activar"} · Conexión: {(session?.Online == true ? "en línea" : "sin conexión")}"),
-            Ui.Text(session?.License is { } l ? $"Licencia: {l.Label} · {l.Status}" : "", whiteSpace: true),
+            Ui.Text(session?.License is { } l ? $"Licencia: {l.Label} · {l.Status}" : "", muted: true),
             Ui.Text("Datos", size: 18),
-            Ui.Text(data, whiteSpace: true),
+            Ui.Text(data, muted: true),
             Ui.Plain("Abrir la carpeta", () => System.Diagnostics.Process.Start("explorer.exe", data)),
-            Ui.Text("Se guarda una copia por día y antes de cada borrado grande (se conservan 20).", whiteSpace: true, size: 12),
+            Ui.Text("Se guarda una copia por día y antes de cada borrado grande (se conservan 20).", muted: true, size: 12),
             Ui.Text("Acerca de", size: 18),
-            Ui.Text($"Versión {typeof(App).Assembly.GetName().Version} · núcleo {model.Core?.Info.Version}", whiteSpace: true));
+            Ui.Text($"Versión {typeof(App).Assembly.GetName().Version} · núcleo {model.Core?.Info.Version}", muted: true));
 
-        var updateStatus = Ui.Text("", whiteSpace: true, size: 12);
+        var updateStatus = Ui.Text("", muted: true, size: 12);
         // Stays hidden until a check finds a version, so a restart is only offered when there is
         // something to apply.
         var apply = Ui.Primary("Reiniciar y actualizar", Updates.ApplyAndRestart);

@@ -66,7 +66,7 @@ public sealed class TournamentView : UserControl
         var panel = Ui.Stack(20);
         panel.Children.Add(Ui.Title(tournament.Name ?? ""));
         panel.Children.Add(Ui.Text($"{Ui.Date(tournament.Date)} · {tournament.VenueName} · {Ui.Status(tournament.Status)}",
-            secondary: true, size: 14));
+            muted: true, size: 14));
 
         var actions = Ui.Row(8,
             Ui.Plain("Programar ronda", async () =>
@@ -107,10 +107,10 @@ public sealed class TournamentView : UserControl
         {
             var card = Ui.Card(Ui.Stack(6,
                 Ui.Text(c.Name ?? "", size: 16),
-                Ui.Text(StateLabel(c.State), secondary: true, size: 12),
-                Ui.Text(c.Plan ?? "", secondary: true, size: 12),
+                Ui.Text(StateLabel(c.State), muted: true, size: 12),
+                Ui.Text(c.Plan ?? "", muted: true, size: 12),
                 Ui.Text($"{c.Counts?.Approved ?? 0} inscritos · grupos {c.Counts?.GroupMatchesPlayed ?? 0}/{c.Counts?.GroupMatchesTotal ?? 0} · llave {c.Counts?.BracketMatchesPlayed ?? 0}/{c.Counts?.BracketMatchesTotal ?? 0}",
-                    secondary: true, size: 12),
+                    muted: true, size: 12),
                 Ui.Text("→ " + c.NextStep?.Label)), padding: 16);
             card.Margin = new Thickness(0, 0, 12, 12);
             var tile = new Button
@@ -140,11 +140,11 @@ public sealed class TournamentView : UserControl
                 var stack = Ui.Stack(4, Ui.Text($"Mesa {t.TableNo}" + (t.Queued is > 0 ? $" · {t.Queued} en cola" : ""), size: 15));
                 if (t.Current is { } m)
                 {
-                    stack.Children.Add(Ui.Text(m.Label ?? "", secondary: true, size: 12));
+                    stack.Children.Add(Ui.Text(m.Label ?? "", muted: true, size: 12));
                     stack.Children.Add(Ui.Text($"{Ui.PlayerName(m.P1)} vs {Ui.PlayerName(m.P2)}", size: 14));
                     stack.Children.Add(Ui.Plain("Cargar resultado", () => Result(m)));
                 }
-                else stack.Children.Add(Ui.Text("Libre", secondary: true, size: 14));
+                else stack.Children.Add(Ui.Text("Libre", muted: true, size: 14));
                 var card = Ui.Card(stack, padding: 16);
                 card.Margin = new Thickness(0, 0, 12, 12);
                 tableCards.Children.Add(card);
@@ -154,7 +154,7 @@ public sealed class TournamentView : UserControl
 
         panel.Children.Add(Ui.Text("Por jugar", size: 20));
         var pending = desk.Pending ?? new List<Match>();
-        if (pending.Count == 0) panel.Children.Add(Ui.Text("No hay partidos listos. Genera los grupos o la llave desde una categoría.", secondary: true));
+        if (pending.Count == 0) panel.Children.Add(Ui.Text("No hay partidos listos. Genera los grupos o la llave desde una categoría.", muted: true));
         foreach (var m in pending) panel.Children.Add(MatchRow(m, showCategory: true, onResult: () => Result(m)));
         body.Content = panel;
     }
@@ -208,13 +208,13 @@ public sealed class TournamentView : UserControl
         var where = string.Join(" · ", new[] { showCategory ? m.CategoryName : null, m.Label }.Where(x => !string.IsNullOrEmpty(x)));
 
         var meta = Ui.Row(12);
-        if (m.TableNo is { } t) meta.Children.Add(Ui.Text($"Mesa {t}", secondary: true, size: 12));
-        if (m.ScheduledAt is not null) meta.Children.Add(Ui.Text(Ui.Time(m.ScheduledAt), secondary: true, size: 12));
+        if (m.TableNo is { } t) meta.Children.Add(Ui.Text($"Mesa {t}", muted: true, size: 12));
+        if (m.ScheduledAt is not null) meta.Children.Add(Ui.Text(Ui.Time(m.ScheduledAt), muted: true, size: 12));
         // The score is shown for any status other than Pending once the first score exists; a
         // draft score is marked as such.
         if (m.Status != Match_status.Pending && m.P1Score is not null)
             meta.Children.Add(Ui.Text($"{m.P1Score}-{m.P2Score}" + (m.Status == Match_status.Draft ? " (borrador)" : ""), size: 14));
-        if (m.PendingSync == true) meta.Children.Add(Ui.Text("↑", secondary: true, size: 14));
+        if (m.PendingSync == true) meta.Children.Add(Ui.Text("↑", muted: true, size: 14));
 
         // An approved match can still be opened, but as a correction.
         var action = Ui.Plain(m.Status == Match_status.Approved ? "Corregir" : "Resultado", onResult);
@@ -226,7 +226,7 @@ public sealed class TournamentView : UserControl
         row.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
         row.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
         row.Children.Add(Ui.Stack(2,
-            Ui.Text(where, secondary: true, size: 12),
+            Ui.Text(where, muted: true, size: 12),
             Ui.Text($"{Ui.PlayerName(m.P1)}  vs  {Ui.PlayerName(m.P2)}", size: 14)));
         Grid.SetColumn(meta, 1);
         meta.VerticalAlignment = VerticalAlignment.Center;

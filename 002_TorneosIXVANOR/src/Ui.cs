@@ -129,7 +129,7 @@ public static class Ui
     }
 
     /// The wire code of a failure, null if it was not one.
-    public static string Code(Exception e) => CoreFailure.From(e)?.code;
+    public static string Code(Exception e) => CoreFailure.From(e)?.Code;
 
     // ----- formatting ---------------------------------------------------------
 

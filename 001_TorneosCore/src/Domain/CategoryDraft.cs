@@ -7,7 +7,7 @@ public sealed record CategoryDraft(
     string Name,
     int MaxPlayers = 16,
     int GroupSize = 4,
-    CategoryFormat Format = CategoryFormat.GroupsBracket,
+    CategoryFormat Format = CategoryFormat.GroupsAndBracket,
     int BestOfGroups = 5,
     int BestOfBracket = 5,
     int QualifiersPerGroup = 2,
@@ -32,8 +32,8 @@ public sealed record CategoryDraft(
             // groups, no group matches and the bracket best-of for both.
             return Format switch
             {
-                CategoryFormat.SingleElim => Bracket(0, gs, players, 0, BestOfBracket),
-                CategoryFormat.RoundRobin => new PlanResult(Format, groups, gs, 0, 0,
+                CategoryFormat.BracketOnly => Bracket(0, gs, players, 0, BestOfBracket),
+                CategoryFormat.GroupsOnly => new PlanResult(Format, groups, gs, 0, 0,
                                                 groups * pairs, 0, 0, false, BestOfGroups, BestOfGroups),
                 _ => Bracket(groups, gs, groups * QualifiersPerGroup, groups * pairs, BestOfGroups),
             };
@@ -71,8 +71,8 @@ public sealed record CategoryDraft(
             string Groups() => $"{(p.Groups == 1 ? "1 grupo" : $"{p.Groups} grupos")} de {p.GroupSize}";
             string Sets() => p.Format switch
             {
-                CategoryFormat.SingleElim => $"al mejor de {p.BestOfBracket}",
-                CategoryFormat.RoundRobin => $"al mejor de {p.BestOfGroups}",
+                CategoryFormat.BracketOnly => $"al mejor de {p.BestOfBracket}",
+                CategoryFormat.GroupsOnly => $"al mejor de {p.BestOfGroups}",
                 _ when p.BestOfGroups == p.BestOfBracket => $"al mejor de {p.BestOfGroups}",
                 _ => $"grupos al mejor de {p.BestOfGroups}, llave al mejor de {p.BestOfBracket}",
             };
@@ -80,14 +80,14 @@ public sealed record CategoryDraft(
             // separators appear.
             var parts = p.Format switch
             {
-                CategoryFormat.SingleElim => new[]
+                CategoryFormat.BracketOnly => new[]
                 {
                     $"llave de {p.BracketSize}",
                     p.PlayInMatches > 0 ? $"{p.PlayInMatches} de repechaje" : null,
                     Sets(),
                     p.BracketSize >= 4 ? (p.ThirdPlace ? "con 3er lugar" : "sin 3er lugar") : null,
                 },
-                CategoryFormat.RoundRobin => new[]
+                CategoryFormat.GroupsOnly => new[]
                 {
                     Groups(),
                     "la tabla decide",

@@ -15,13 +15,13 @@ public static class Rules
         var limpio = new string(mayus.Where(char.IsLetterOrDigit).ToArray());
 
         // solo el comienzo del prefijo, sin guion: se conserva como va
-        if (!mayus.Contains('-') && limpio.Length <= 3 && "IXVANOR".StartsWith(limpio, StringComparison.Ordinal))
+        if (!mayus.Contains('-') && limpio.Length <= 7 && "IXVANOR".StartsWith(limpio, StringComparison.Ordinal))
             return limpio;
 
         var body = limpio;
         // pegó la clave entera (con o sin guiones): se extrae el cuerpo tras el prefijo
         if (mayus.StartsWith("IXVANOR-", StringComparison.Ordinal) || limpio.Length > 20)
-            body = body.Substring(Math.Min(3, body.Length));
+            body = body.Substring(Math.Min(7, body.Length));
         if (body.Length > 20) body = body.Substring(0, 20);
 
         // (len + 4) / 5 rounds up, so a short body gives a last group under 5 characters. For
@@ -33,7 +33,7 @@ public static class Rules
 
     /// <summary>Clave canónica completa: prefijo + 20 caracteres en cuatro grupos de 5.</summary>
     public static bool IsCompleteKey(string key) =>
-        key.Length == 27 && key.StartsWith("IXVANOR-", StringComparison.Ordinal);
+        key.Length == 31 && key.StartsWith("IXVANOR-", StringComparison.Ordinal);
 
     /// <summary>El límite de los sets se avisa ANTES de enviar.</summary>
     public static string? SetProblem(int a, int b)

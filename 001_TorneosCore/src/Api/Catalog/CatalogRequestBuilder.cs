@@ -1,4 +1,4 @@
-using TorneosCore.Api.Catalog.Games;
+using TorneosCore.Api.Catalog.Players;
 using Microsoft.Kiota.Abstractions;
 using Microsoft.Kiota.Abstractions.Serialization;
 using System.Collections.Generic;
@@ -10,12 +10,12 @@ namespace TorneosCore.Api.Catalog
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Kiota", "1.0.0")]
     public partial class CatalogRequestBuilder : BaseRequestBuilder
     {
-        /// <summary>The games property</summary>
-        public global::TorneosCore.Api.Catalog.Games.GamesRequestBuilder Games
+        /// <summary>The players property</summary>
+        public global::TorneosCore.Api.Catalog.Players.PlayersRequestBuilder Players
         {
-            // This builder's own path parameters are passed down, so the games path extends
+            // This builder's own path parameters are passed down, so the players path extends
             // "{+baseurl}/catalog".
-            get => new global::TorneosCore.Api.Catalog.Games.GamesRequestBuilder(PathParameters, RequestAdapter);
+            get => new global::TorneosCore.Api.Catalog.Players.PlayersRequestBuilder(PathParameters, RequestAdapter);
         }
         /// <summary>
         /// Instantiates a new <see cref="CatalogRequestBuilder"/> and sets the default values.

@@ -10,7 +10,7 @@ namespace TorneosCore.Api.Conflicts {
         /// <summary>Stores additional data not described in the OpenAPI description found when deserializing. Can be used for serialization as well.</summary>
         public IDictionary<string, object> AdditionalData { get; set; }
         /// <summary>Choques detectados entre partidos de la inscripción</summary>
-        public List<global::TorneosCore.Api.Models.Conflict> Conflicts { get; set; }
+        public List<global::TorneosCore.Api.Models.Conflict>? Conflicts { get; set; }
         /// <summary>
         /// Instantiates a new <see cref="global::TorneosCore.Api.Conflicts.ConflictsGetResponse"/> and sets the default values.
         /// </summary>

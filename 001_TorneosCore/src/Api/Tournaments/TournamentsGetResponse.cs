@@ -1,5 +1,6 @@
 using TorneosCore.Api.Models;
 using Microsoft.Kiota.Abstractions;
+using Microsoft.Kiota.Abstractions.Extensions;
 using Microsoft.Kiota.Abstractions.Serialization;
 using System.Collections.Generic;
 using System.Linq;
@@ -60,6 +61,6 @@ namespace TorneosCore.Api.Tournaments
             writer.WriteAdditionalData(AdditionalData);
         }
         /// <summary>The tournaments property</summary>
-        public List<global::TorneosCore.Api.Models.TournamentSummary> Tournaments { get; set; }
+        public List<global::TorneosCore.Api.Models.TournamentSummary>? Tournaments { get; set; }
     }
 }

@@ -1,0 +1,68 @@
+#pragma warning disable CS0618
+using Microsoft.Kiota.Abstractions.Extensions;
+using Microsoft.Kiota.Abstractions.Serialization;
+using System;
+using System.Collections.Generic;
+namespace TorneosCore.Api.Catalog.Players {
+    [global::System.CodeDom.Compiler.GeneratedCode("Kiota", "1.0.0")]
+    public partial class PlayersPostRequestBody : IAdditionalDataHolder, IParsable
+    {
+        /// <summary>Stores additional data not described in the OpenAPI description found when deserializing. Can be used for serialization as well.</summary>
+        public IDictionary<string, object> AdditionalData { get; set; }
+        /// <summary>The name property</summary>
+#if NETSTANDARD2_1_OR_GREATER || NETCOREAPP3_1_OR_GREATER
+#nullable enable
+        public string? Name { get; set; }
+#nullable restore
+#else
+        public string Name { get; set; }
+#endif
+        /// <summary>The ranking_points property</summary>
+        public int? RankingPoints { get; set; }
+        /// <summary>The tournament_id property</summary>
+        public Guid? TournamentId { get; set; }
+        /// <summary>
+        /// Instantiates a new <see cref="global::TorneosCore.Api.Catalog.Players.PlayersPostRequestBody"/> and sets the default values.
+        /// </summary>
+        public PlayersPostRequestBody()
+        {
+            AdditionalData = new Dictionary<string, object>();
+        }
+        /// <summary>
+        /// Creates a new instance of the appropriate class based on discriminator value
+        /// </summary>
+        /// <returns>A <see cref="global::TorneosCore.Api.Catalog.Players.PlayersPostRequestBody"/></returns>
+        /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
+        public static global::TorneosCore.Api.Catalog.Players.PlayersPostRequestBody CreateFromDiscriminatorValue(IParseNode parseNode)
+        {
+            _ = parseNode ?? throw new ArgumentNullException(nameof(parseNode));
+            return new global::TorneosCore.Api.Catalog.Players.PlayersPostRequestBody();
+        }
+        /// <summary>
+        /// The deserialization information for the current model
+        /// </summary>
+        /// <returns>A IDictionary&lt;string, Action&lt;IParseNode&gt;&gt;</returns>
+        public virtual IDictionary<string, Action<IParseNode>> GetFieldDeserializers()
+        {
+            return new Dictionary<string, Action<IParseNode>>
+            {
+                { "name", n => { Name = n.GetStringValue(); } },
+                { "ranking_points", n => { RankingPoints = n.GetIntValue(); } },
+                { "tournament_id", n => { TournamentId = n.GetGuidValue(); } },
+            };
+        }
+        /// <summary>
+        /// Serializes information the current object
+        /// </summary>
+        /// <param name="writer">Serialization writer to use to serialize this model</param>
+        public virtual void Serialize(ISerializationWriter writer)
+        {
+            _ = writer ?? throw new ArgumentNullException(nameof(writer));
+            writer.WriteStringValue("name", Name);
+            writer.WriteIntValue("ranking_points", RankingPoints);
+            writer.WriteGuidValue("tournament_id", TournamentId);
+            writer.WriteAdditionalData(AdditionalData);
+        }
+    }
+}
+#pragma warning restore CS0618

@@ -1,0 +1,81 @@
+#pragma warning disable CS0618
+using Microsoft.Kiota.Abstractions;
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using System.Threading;
+namespace TorneosCore.Api.Categories.Item.Standings {
+    /// <summary>
+    /// Builds and executes requests for operations under \categories\{category_id}\standings
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCode("Kiota", "1.0.0")]
+    public partial class StandingsRequestBuilder : BaseRequestBuilder
+    {
+        /// <summary>
+        /// Instantiates a new <see cref="global::TorneosCore.Api.Categories.Item.Standings.StandingsRequestBuilder"/> and sets the default values.
+        /// </summary>
+        /// <param name="pathParameters">The raw url or the url-template parameters for the request.</param>
+        /// <param name="requestAdapter">: The request adapter to use to execute the requests.</param>
+        public StandingsRequestBuilder(Dictionary<string, object> pathParameters, IRequestAdapter requestAdapter) : base(requestAdapter, "{+baseurl}/categories/{category_id}/standings", pathParameters)
+        {
+        }
+        /// <summary>
+        /// Instantiates a new <see cref="global::TorneosCore.Api.Categories.Item.Standings.StandingsRequestBuilder"/> and sets the default values.
+        /// </summary>
+        /// <param name="rawUrl">The raw URL to use for the request builder.</param>
+        /// <param name="requestAdapter">: The request adapter to use to execute the requests.</param>
+        public StandingsRequestBuilder(string rawUrl, IRequestAdapter requestAdapter) : base(requestAdapter, "{+baseurl}/categories/{category_id}/standings", rawUrl)
+        {
+        }
+        /// <summary>
+        /// Posiciones de cada grupo.
+        /// </summary>
+        /// <returns>A <see cref="global::TorneosCore.Api.Models.Standings"/></returns>
+        /// <param name="requestConfiguration">Configuration for the request such as headers, query parameters, and middleware options.</param>
+        /// <param name="cancellationToken">Cancellation token to use when cancelling requests</param>
+#if NETSTANDARD2_1_OR_GREATER || NETCOREAPP3_1_OR_GREATER
+#nullable enable
+        public async Task<global::TorneosCore.Api.Models.Standings?> GetAsync(Action<RequestConfiguration<DefaultQueryParameters>>? requestConfiguration = default, CancellationToken cancellationToken = default)
+        {
+#nullable restore
+#else
+        public async Task<global::TorneosCore.Api.Models.Standings> GetAsync(Action<RequestConfiguration<DefaultQueryParameters>> requestConfiguration = default, CancellationToken cancellationToken = default)
+        {
+#endif
+            var requestInfo = ToGetRequestInformation(requestConfiguration);
+            var errorMapping = new Dictionary<string, global::Microsoft.Kiota.Abstractions.Serialization.ParsableFactory<global::Microsoft.Kiota.Abstractions.Serialization.IParsable>> {
+                {"XXX", global::TorneosCore.Api.Models.Error.CreateFromDiscriminatorValue},
+            };
+            return await this.RequestAdapter.SendAsync<global::TorneosCore.Api.Models.Standings>(requestInfo, global::TorneosCore.Api.Models.Standings.CreateFromDiscriminatorValue, errorMapping, cancellationToken).ConfigureAwait(false);
+        }
+        /// <summary>
+        /// Posiciones de cada grupo.
+        /// </summary>
+        /// <returns>A <see cref="RequestInformation"/></returns>
+        /// <param name="requestConfiguration">Configuration for the request such as headers, query parameters, and middleware options.</param>
+#if NETSTANDARD2_1_OR_GREATER || NETCOREAPP3_1_OR_GREATER
+#nullable enable
+        public RequestInformation ToGetRequestInformation(Action<RequestConfiguration<DefaultQueryParameters>>? requestConfiguration = default)
+        {
+#nullable restore
+#else
+        public RequestInformation ToGetRequestInformation(Action<RequestConfiguration<DefaultQueryParameters>> requestConfiguration = default)
+        {
+#endif
+            var requestInfo = new RequestInformation(Method.GET, UrlTemplate, PathParameters);
+            requestInfo.Configure(requestConfiguration);
+            requestInfo.Headers.TryAdd("Accept", "application/json");
+            return requestInfo;
+        }
+        /// <summary>
+        /// Returns a request builder with the provided arbitrary URL. Using this method means any other path or query parameters are ignored.
+        /// </summary>
+        /// <returns>A <see cref="global::TorneosCore.Api.Categories.Item.Standings.StandingsRequestBuilder"/></returns>
+        /// <param name="rawUrl">The raw URL to use for the request builder.</param>
+        public global::TorneosCore.Api.Categories.Item.Standings.StandingsRequestBuilder WithUrl(string rawUrl)
+        {
+            return new global::TorneosCore.Api.Categories.Item.Standings.StandingsRequestBuilder(rawUrl, RequestAdapter);
+        }
+    }
+}
+#pragma warning restore CS0618

@@ -1,0 +1,64 @@
+#pragma warning disable CS0618
+using Microsoft.Kiota.Abstractions.Extensions;
+using Microsoft.Kiota.Abstractions.Serialization;
+using System;
+using System.Collections.Generic;
+namespace TorneosCore.Api.Matches.Item.Result {
+    [global::System.CodeDom.Compiler.GeneratedCode("Kiota", "1.0.0")]
+    public partial class ResultPutRequestBody : IAdditionalDataHolder, IParsable
+    {
+        /// <summary>Stores additional data not described in the OpenAPI description found when deserializing. Can be used for serialization as well.</summary>
+        public IDictionary<string, object> AdditionalData { get; set; }
+        /// <summary>false guarda un borrador; si no, el partido queda aprobado</summary>
+        public bool? Played { get; set; }
+        /// <summary>Sets en el orden jugado</summary>
+#if NETSTANDARD2_1_OR_GREATER || NETCOREAPP3_1_OR_GREATER
+#nullable enable
+        public List<global::TorneosCore.Api.Models.SetScore>? Sets { get; set; }
+#nullable restore
+#else
+        public List<global::TorneosCore.Api.Models.SetScore> Sets { get; set; }
+#endif
+        /// <summary>
+        /// Instantiates a new <see cref="global::TorneosCore.Api.Matches.Item.Result.ResultPutRequestBody"/> and sets the default values.
+        /// </summary>
+        public ResultPutRequestBody()
+        {
+            AdditionalData = new Dictionary<string, object>();
+        }
+        /// <summary>
+        /// Creates a new instance of the appropriate class based on discriminator value
+        /// </summary>
+        /// <returns>A <see cref="global::TorneosCore.Api.Matches.Item.Result.ResultPutRequestBody"/></returns>
+        /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
+        public static global::TorneosCore.Api.Matches.Item.Result.ResultPutRequestBody CreateFromDiscriminatorValue(IParseNode parseNode)
+        {
+            _ = parseNode ?? throw new ArgumentNullException(nameof(parseNode));
+            return new global::TorneosCore.Api.Matches.Item.Result.ResultPutRequestBody();
+        }
+        /// <summary>
+        /// The deserialization information for the current model
+        /// </summary>
+        /// <returns>A IDictionary&lt;string, Action&lt;IParseNode&gt;&gt;</returns>
+        public virtual IDictionary<string, Action<IParseNode>> GetFieldDeserializers()
+        {
+            return new Dictionary<string, Action<IParseNode>>
+            {
+                { "played", n => { Played = n.GetBoolValue(); } },
+                { "sets", n => { Sets = n.GetCollectionOfObjectValues<global::TorneosCore.Api.Models.SetScore>(global::TorneosCore.Api.Models.SetScore.CreateFromDiscriminatorValue)?.AsList(); } },
+            };
+        }
+        /// <summary>
+        /// Serializes information the current object
+        /// </summary>
+        /// <param name="writer">Serialization writer to use to serialize this model</param>
+        public virtual void Serialize(ISerializationWriter writer)
+        {
+            _ = writer ?? throw new ArgumentNullException(nameof(writer));
+            writer.WriteBoolValue("played", Played);
+            writer.WriteCollectionOfObjectValues<global::TorneosCore.Api.Models.SetScore>("sets", Sets);
+            writer.WriteAdditionalData(AdditionalData);
+        }
+    }
+}
+#pragma warning restore CS0618

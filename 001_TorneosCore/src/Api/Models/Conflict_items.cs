@@ -1,0 +1,62 @@
+#pragma warning disable CS0618
+using Microsoft.Kiota.Abstractions.Serialization;
+using System;
+using System.Collections.Generic;
+namespace TorneosCore.Api.Models {
+    [global::System.CodeDom.Compiler.GeneratedCode("Kiota", "1.0.0")]
+    #pragma warning disable CS1591
+    public partial class Conflict_items : IAdditionalDataHolder, IParsable 
+    #pragma warning restore CS1591
+    {
+        /// <summary>Stores additional data not described in the OpenAPI description found when deserializing. Can be used for serialization as well.</summary>
+        public IDictionary<string, object> AdditionalData { get; set; }
+        /// <summary>The label property</summary>
+        public string? Label { get; set; }
+        /// <summary>The local property</summary>
+        public global::TorneosCore.Api.Models.Conflict_items_local? Local { get; set; }
+        /// <summary>The server property</summary>
+        public global::TorneosCore.Api.Models.Conflict_items_server? Server { get; set; }
+        /// <summary>The table property</summary>
+        public string? Table { get; set; }
+        /// <summary>
+        /// Instantiates a new <see cref="global::TorneosCore.Api.Models.Conflict_items"/> and sets the default values.
+        /// </summary>
+        public Conflict_items() {
+            AdditionalData = new Dictionary<string, object>();
+        }
+        /// <summary>
+        /// Creates a new instance of the appropriate class based on discriminator value
+        /// </summary>
+        /// <returns>A <see cref="global::TorneosCore.Api.Models.Conflict_items"/></returns>
+        /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
+        public static global::TorneosCore.Api.Models.Conflict_items CreateFromDiscriminatorValue(IParseNode parseNode) {
+            _ = parseNode ?? throw new ArgumentNullException(nameof(parseNode));
+            return new global::TorneosCore.Api.Models.Conflict_items();
+        }
+        /// <summary>
+        /// The deserialization information for the current model
+        /// </summary>
+        /// <returns>A IDictionary&lt;string, Action&lt;IParseNode&gt;&gt;</returns>
+        public virtual IDictionary<string, Action<IParseNode>> GetFieldDeserializers() {
+            return new Dictionary<string, Action<IParseNode>> {
+                {"label", n => { Label = n.GetStringValue(); } },
+                {"local", n => { Local = n.GetObjectValue<global::TorneosCore.Api.Models.Conflict_items_local>(global::TorneosCore.Api.Models.Conflict_items_local.CreateFromDiscriminatorValue); } },
+                {"server", n => { Server = n.GetObjectValue<global::TorneosCore.Api.Models.Conflict_items_server>(global::TorneosCore.Api.Models.Conflict_items_server.CreateFromDiscriminatorValue); } },
+                {"table", n => { Table = n.GetStringValue(); } },
+            };
+        }
+        /// <summary>
+        /// Serializes information the current object
+        /// </summary>
+        /// <param name="writer">Serialization writer to use to serialize this model</param>
+        public virtual void Serialize(ISerializationWriter writer) {
+            _ = writer ?? throw new ArgumentNullException(nameof(writer));
+            writer.WriteStringValue("label", Label);
+            writer.WriteObjectValue<global::TorneosCore.Api.Models.Conflict_items_local>("local", Local);
+            writer.WriteObjectValue<global::TorneosCore.Api.Models.Conflict_items_server>("server", Server);
+            writer.WriteStringValue("table", Table);
+            writer.WriteAdditionalData(AdditionalData);
+        }
+    }
+}
+#pragma warning restore CS0618

@@ -1,0 +1,18 @@
+using System.Runtime.Serialization;
+using System;
+namespace TorneosCore.Api.Models {
+    [global::System.CodeDom.Compiler.GeneratedCode("Kiota", "1.0.0")]
+    #pragma warning disable CS1591
+    public enum TournamentInput_status
+    #pragma warning restore CS1591
+    {
+        [EnumMember(Value = "draft")]
+        #pragma warning disable CS1591
+        Draft,
+        #pragma warning restore CS1591
+        [EnumMember(Value = "registration")]
+        #pragma warning disable CS1591
+        Registration,
+        #pragma warning restore CS1591
+    }
+}

@@ -1,0 +1,20 @@
+#pragma warning disable CS0618
+using System.Runtime.Serialization;
+using System;
+namespace TorneosCore.Api.Registrations.Item {
+    [global::System.CodeDom.Compiler.GeneratedCode("Kiota", "1.0.0")]
+    #pragma warning disable CS1591
+    public enum WithRegistration_PatchRequestBody_status
+    #pragma warning restore CS1591
+    {
+        [EnumMember(Value = "approved")]
+        #pragma warning disable CS1591
+        APPROVED,
+        #pragma warning restore CS1591
+        [EnumMember(Value = "rejected")]
+        #pragma warning disable CS1591
+        REJECTED,
+        #pragma warning restore CS1591
+    }
+}
+#pragma warning restore CS0618
