@@ -104,7 +104,8 @@ public sealed class CoreProcess : IDisposable
         if (announce is null)
         {
             // Stderr is read only once the process has exited, because on a live process ReadToEnd
-            // would wait until it exits.
+            // would wait until it exits. A closed stdout means it is exiting: it gets a moment to.
+            if (line is null) process.WaitForExit(2000);
             var problem = process.HasExited ? (await process.StandardError.ReadToEndAsync(ct)).Trim() : "";
             // Killed before throwing, so a failed start leaves no child running.
             Kill(process);
