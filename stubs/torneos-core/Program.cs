@@ -69,8 +69,8 @@ var v1 = app.MapGroup("/v1");
 SessionApi.Map(v1);
 TournamentApi.Map(v1);
 RegistrationApi.Map(v1);
-// PlayApi.Map(v1);   // issue 4: groups, standings, bracket, results, swap, schedule, control desk, close, reset
-// ExtrasApi.Map(v1); // issue 5: print, export, conflicts, category order, category patch and delete
+PlayApi.Map(v1);   // issue 4: groups, standings, bracket, results, swap, schedule, control desk, close, reset
+ExtrasApi.Map(v1);
 
 await app.StartAsync();
 var port = new Uri(app.Urls.First()).Port;

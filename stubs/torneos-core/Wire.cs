@@ -60,7 +60,8 @@ public static class Wire
     {
         var t = s.Tournaments.Find(x => x.Id == c.TournamentId);
         var approved = s.Registrations.Count(r => r.CategoryId == c.Id && r.Status == "approved");
-        var matches = s.Matches.Where(m => m.CategoryId == c.Id).ToList();
+        // A bye (a first-round bracket match with one player) is no match to play.
+        var matches = s.Matches.Where(m => m.CategoryId == c.Id && m.P2Source != "bye").ToList();
         var group = matches.Where(m => m.GroupId is not null).ToList();
         var bracket = matches.Where(m => m.GroupId is null).ToList();
         var groupPlayed = group.Count(m => m.Status == "approved");
