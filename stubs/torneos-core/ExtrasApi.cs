@@ -241,7 +241,7 @@ public static class ExtrasApi
         }
         else if (kind == "groups")
         {
-            foreach (var g in s.Groups.Where(g => g.CategoryId == c.Id).OrderBy(g => g.Name, StringComparer.CurrentCulture))
+            foreach (var (g, rows) in PlayApi.Table(s, c))
             {
                 var own = matches.Where(m => m.GroupId == g.Id).OrderBy(m => m.Round).ToList();
                 html.Append($"<h2>{E(g.Name)}</h2>\n<p>{string.Join(" · ", g.Members.Select(p => Name(p, null)))}</p>\n<table><tr><th>Ronda</th><th>Partido</th><th>Resultado</th></tr>\n");
@@ -250,18 +250,10 @@ public static class ExtrasApi
                     html.Append(Row(m.Round, $"{Name(m.P1Id, m.P1SourceLabel)} – {Name(m.P2Id, m.P2SourceLabel)}", Score(m)));
                 }
                 html.Append("</table>\n<table><tr><th>#</th><th>Jugador</th><th>PJ</th><th>PG</th><th>PP</th><th>Sets</th><th>Pts</th></tr>\n");
-                var rows = g.Members.Select(p =>
-                {
-                    var done = own.Where(m => m.Status == "approved" && (m.P1Id == p || m.P2Id == p)).ToList();
-                    var won = done.Count(m => m.WinnerId == p);
-                    var setsFor = done.Sum(m => (m.P1Id == p ? m.P1Score : m.P2Score) ?? 0);
-                    var setsAgainst = done.Sum(m => (m.P1Id == p ? m.P2Score : m.P1Score) ?? 0);
-                    return (Player: p, Played: done.Count, Won: won, SetsFor: setsFor, SetsAgainst: setsAgainst, Points: 2 * won + done.Count - won);
-                }).OrderByDescending(r => r.Points).ThenByDescending(r => r.SetsFor - r.SetsAgainst).ToList();
                 for (var i = 0; i < rows.Count; i++)
                 {
                     var r = rows[i];
-                    html.Append(Row(i + 1, Name(r.Player, null), r.Played, r.Won, r.Played - r.Won, $"{r.SetsFor}:{r.SetsAgainst}", r.Points));
+                    html.Append(Row(i + 1, Name(r.Player, null), r.Played, r.Wins, r.Played - r.Wins, $"{r.SetsFor}:{r.SetsAgainst}", r.Points));
                 }
                 html.Append("</table>\n");
             }

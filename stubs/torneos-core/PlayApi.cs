@@ -21,7 +21,7 @@ public static class PlayApi
     public sealed record ScheduleInput(List<ScheduleItem>? Items);
 
     /// <summary>A group row before it is ranked.</summary>
-    private sealed record Row(Guid Player, int Played, int Wins, int SetsFor, int SetsAgainst)
+    internal sealed record Row(Guid Player, int Played, int Wins, int SetsFor, int SetsAgainst)
     {
         public int Points => 2 * Wins + (Played - Wins);
     }
@@ -290,7 +290,7 @@ public static class PlayApi
     }
 
     /// <summary>Each group's rows ranked by points, set difference, sets won, then seed.</summary>
-    private static List<(GroupRec Group, List<Row> Rows)> Table(CoreState s, CategoryRec c) =>
+    internal static List<(GroupRec Group, List<Row> Rows)> Table(CoreState s, CategoryRec c) =>
         [.. s.Groups.Where(g => g.CategoryId == c.Id).Select(g =>
         {
             var done = s.Matches.Where(m => m.GroupId == g.Id && m.Status == "approved").ToList();
