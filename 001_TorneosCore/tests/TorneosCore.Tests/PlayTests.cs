@@ -83,6 +83,19 @@ public class PlayTests
     }
 
     [Fact]
+    public async Task A_bracket_only_draw_gives_the_top_seeds_byes_that_move_on()
+    {
+        using var cup = await Cup.StartAsync(5, "bracket_only");
+        var rounds = (await cup.Api.Bracket.PostAsync())!.Rounds!;
+        Assert.Equal(["Cuartos de final", "Semifinal", "Final"], rounds.Select(r => r.Label ?? ""));
+        var byes = rounds[0].Matches!.Where(m => m.P1!.Source == Slot_source.Bye || m.P2!.Source == Slot_source.Bye).ToList();
+        Assert.All(byes, m => Assert.Equal(Match_status.Approved, m.Status));
+        Assert.Equal(cup.Players.Take(3).Order(), byes.Select(m => m.WinnerId!.Value).Order());
+        var semis = rounds[1].Matches!.SelectMany(m => new[] { m.P1!.Player?.Id, m.P2!.Player?.Id }).OfType<Guid>();
+        Assert.Equal(cup.Players.Take(3).Order(), semis.Order());
+    }
+
+    [Fact]
     public async Task A_result_is_refused_for_a_bad_set_and_without_a_winner()
     {
         using var cup = await Cup.StartAsync(2);
@@ -202,7 +215,7 @@ public class PlayTests
 
         public WithCategory_ItemRequestBuilder Api => H.Api.Categories[Category];
 
-        public static async Task<Cup> StartAsync(int players)
+        public static async Task<Cup> StartAsync(int players, string format = "groups_and_bracket")
         {
             var cup = new Cup { Players = [.. Enumerable.Range(0, players).Select(_ => Guid.NewGuid())] };
             cup.H = await CoreHarness.StartAsync(state: new
@@ -210,7 +223,7 @@ public class PlayTests
                 tournaments = new[] { new { id = cup.Tournament, name = "Copa de Invierno", status = "registration" } },
                 categories = new[]
                 {
-                    new { id = cup.Category, tournament_id = cup.Tournament, name = "Todo Competidor", format = "groups_and_bracket", group_size = 4,
+                    new { id = cup.Category, tournament_id = cup.Tournament, name = "Todo Competidor", format, group_size = 4,
                         best_of_groups = 3, best_of_bracket = 3, qualifiers_per_group = 2, third_place = true, ordinal = 1 },
                 },
                 players = cup.Players.Select((p, i) => new { id = p, name = $"Jugador {i + 1}", ranking_points = 2000 - 10 * i }),
