@@ -122,9 +122,13 @@ public sealed class TournamentView : UserControl
             // during rendering.
             var catId = c.Id!.Value;
             // Navigation swaps this view out of its parent ContentControl; the callback puts this
-            // same instance back, so its subscriptions and state survive the round trip.
-            tile.Click += (_, _) => ((ContentControl)Parent).Content =
-                new CategoryView(model, catId, () => ((ContentControl)Parent).Content = this);
+            // same instance back, so its subscriptions and state survive the round trip. The host is
+            // read once, before the swap clears this view's Parent.
+            tile.Click += (_, _) =>
+            {
+                var host = (ContentControl)Parent;
+                host.Content = new CategoryView(model, catId, () => host.Content = this);
+            };
             categoryCards.Children.Add(tile);
         }
         panel.Children.Add(categoryCards);
