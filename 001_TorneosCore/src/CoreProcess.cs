@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using System.IO;
 using System.Security.Cryptography;
+using System.Text;
 using System.Text.Json;
 using Microsoft.Kiota.Abstractions.Authentication;
 using Microsoft.Kiota.Http.HttpClientLibrary;
@@ -26,6 +27,8 @@ public sealed class CoreProcess : IDisposable
     public sealed record Announce(int Port, string Version, int Protocol, int SyncProtocol);
 
     private readonly Process process;
+
+    private bool disposed;
 
     public Announce Info { get; }
 
@@ -73,17 +76,36 @@ public sealed class CoreProcess : IDisposable
 
         var process = Process.Start(info) ?? throw new CoreLaunchException("El núcleo no arrancó.");
 
+        // Stderr carries the logs and is drained from the start, or a core that logs more than the
+        // pipe holds blocks on write. What it says before the announcement is kept as the reason
+        // for a failed start.
+        var errors = new StringBuilder();
+        DataReceivedEventHandler keep = (_, e) => errors.AppendLine(e.Data);
+        process.ErrorDataReceived += keep;
+        process.BeginErrorReadLine();
+
         // More than twenty characters, and never 0x0a: the announcement line is
         // the only thing told apart on it.
         var token = Convert.ToHexStringLower(RandomNumberGenerator.GetBytes(32));
-        // The token goes in on stdin, not the command line. It is flushed before reading stdout so
-        // it is not left in the pipe buffer while this side waits for the announcement.
-        await process.StandardInput.WriteLineAsync(token.AsMemory(), ct);
-        await process.StandardInput.FlushAsync(ct);
+        string? line;
+        try
+        {
+            // The token goes in on stdin, not the command line. It is flushed before reading stdout so
+            // it is not left in the pipe buffer while this side waits for the announcement.
+            await process.StandardInput.WriteLineAsync(token.AsMemory(), ct);
+            await process.StandardInput.FlushAsync(ct);
 
-        // The first stdout line must be the announcement. Null means stdout closed before any line
-        // came.
-        var line = await process.StandardOutput.ReadLineAsync(ct);
+            // The first stdout line must be the announcement. Null means stdout closed before any line
+            // came.
+            line = await process.StandardOutput.ReadLineAsync(ct);
+        }
+        catch
+        {
+            // A cancelled start, or a core that died before taking the token, leaves no child running.
+            Kill(process);
+            process.Dispose();
+            throw;
+        }
         Announce? announce = null;
         try
         {
@@ -103,10 +125,11 @@ public sealed class CoreProcess : IDisposable
         // A missing line and unparsable JSON both end here.
         if (announce is null)
         {
-            // Stderr is read only once the process has exited, because on a live process ReadToEnd
-            // would wait until it exits. A closed stdout means it is exiting: it gets a moment to.
+            // Stderr is taken only once the process has exited, and then once its drain has ended,
+            // so the reason is whole. A closed stdout means it is exiting: it gets a moment to.
             if (line is null) process.WaitForExit(2000);
-            var problem = process.HasExited ? (await process.StandardError.ReadToEndAsync(ct)).Trim() : "";
+            if (process.HasExited) await process.WaitForExitAsync(ct);
+            var problem = process.HasExited ? errors.ToString().Trim() : "";
             // Killed before throwing, so a failed start leaves no child running.
             Kill(process);
             throw new CoreLaunchException(problem.Length > 0
@@ -123,6 +146,8 @@ public sealed class CoreProcess : IDisposable
                 $"El núcleo habla el protocolo {announce.Protocol} y esta app el {SupportedProtocol}. Reinstala la app.");
         }
 
+        // From here stderr is only drained: the logs of a running core are not kept.
+        process.ErrorDataReceived -= keep;
         return new CoreProcess(process, token, announce);
     }
 
@@ -172,9 +197,19 @@ public sealed class CoreProcess : IDisposable
     }
 
     /// <summary>
-    /// Stop returns at once on an exited process, so a second Dispose does nothing.
+    /// Stops the core and releases the process. A second Dispose does nothing.
     /// </summary>
-    public void Dispose() => Stop();
+    public void Dispose()
+    {
+        if (disposed)
+        {
+            return;
+        }
+
+        disposed = true;
+        Stop();
+        process.Dispose();
+    }
 
     private static void Kill(Process p)
     {

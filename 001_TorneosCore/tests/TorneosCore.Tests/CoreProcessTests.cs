@@ -19,6 +19,15 @@ public class CoreProcessTests
     }
 
     [Fact]
+    public async Task A_core_that_logs_much_on_stderr_keeps_running_and_stops()
+    {
+        using var core = await CoreProcess.StartAsync(Fake("logs.sh"), Path.GetTempPath());
+        var clock = Stopwatch.StartNew();
+        core.Stop(TimeSpan.FromSeconds(10));
+        Assert.True(clock.Elapsed < TimeSpan.FromSeconds(5), "no se quedó bloqueado escribiendo en stderr");
+    }
+
+    [Fact]
     public async Task A_missing_binary_fails_to_launch()
     {
         var e = await Assert.ThrowsAsync<CoreLaunchException>(() =>
