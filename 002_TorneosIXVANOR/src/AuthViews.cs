@@ -30,9 +30,9 @@ public sealed class LoginView : AuthView
         Button enter = null!;
         Action login = async () =>
         {
-            // Obviously incomplete input is ignored without showing an error, whether it comes
-            // from the button or the Enter key.
-            if (!email.Text.Contains('@') || password.Password.Length == 0) return;
+            // A login still pending, or obviously incomplete input, is ignored without showing an
+            // error, whether it comes from the button or the Enter key.
+            if (!enter.IsEnabled || !email.Text.Contains('@') || password.Password.Length == 0) return;
             enter.IsEnabled = false;
             Ui.Show(Error, null);
             try { await model.LoginAsync(email.Text.Trim(), password.Password); }

@@ -43,12 +43,15 @@ public sealed class CategoryView : UserControl
         tabs.SelectionChanged += (_, _) => selectedTab = tabs.SelectedIndex;
 
         // Any change elsewhere in the app bumps ChangeTick; reloading only while loaded keeps a
-        // view that has left the tree from fetching and redrawing.
-        model.PropertyChanged += async (_, e) =>
+        // view that has left the tree from fetching and redrawing. The handler is attached at
+        // Loaded and detached at Unloaded, so the shared model does not keep a discarded view.
+        System.ComponentModel.PropertyChangedEventHandler changed = async (_, e) =>
         {
             if (e.PropertyName == nameof(AppModel.ChangeTick) && IsLoaded)
                 await LoadAsync();
         };
+        Loaded += (_, _) => model.PropertyChanged += changed;
+        Unloaded += (_, _) => model.PropertyChanged -= changed;
         Loaded += async (_, _) => await LoadAsync();
     }
 
@@ -95,6 +98,8 @@ public sealed class CategoryView : UserControl
     private void Render()
     {
         if (category is null) return;
+        // Clearing and re-adding the items fire SelectionChanged, so the remembered tab is read first.
+        var keep = selectedTab;
         tabs.Items.Clear();
         tabs.Title = category.Name + " · " + TournamentView.StateLabel(category.State);
 
@@ -111,7 +116,7 @@ public sealed class CategoryView : UserControl
         Tab("Partidos", Ui.Stack(6, AllMatches().Select(m => TournamentView.MatchRow(m, false, () => Result(m))).ToArray()));
 
         // al refrescar los datos la pestana activa se mantiene
-        tabs.SelectedIndex = Math.Min(selectedTab, tabs.Items.Count - 1);
+        tabs.SelectedIndex = Math.Min(keep, tabs.Items.Count - 1);
 
         void Tab(string header, UIElement content) => tabs.Items.Add(new PivotItem
         {
@@ -224,9 +229,13 @@ public sealed class CategoryView : UserControl
             // typing triggers a search.
             if (e.Reason != AutoSuggestionBoxTextChangeReason.UserInput) return;
             // Asks the catalog for at most 30 matches; filtering out enrolled players afterwards
-            // can leave fewer.
-            var found = (await model.Api.Catalog.Players.GetAsync(q => { q.QueryParameters.Q = box.Text; q.QueryParameters.Limit = 30; }))?.Players ?? [];
-            box.ItemsSource = found.Where(p => !enrolled.Contains(p.Id)).Select(p => new PlayerItem(p)).ToList();
+            // can leave fewer. A failed search shows in the error bar.
+            try
+            {
+                var found = (await model.Api.Catalog.Players.GetAsync(q => { q.QueryParameters.Q = box.Text; q.QueryParameters.Limit = 30; }))?.Players ?? [];
+                box.ItemsSource = found.Where(p => !enrolled.Contains(p.Id)).Select(p => new PlayerItem(p)).ToList();
+            }
+            catch (Exception ex) { Ui.Show(error, Ui.Describe(ex)); }
         };
         box.SuggestionChosen += (a, e) => { if (e.SelectedItem is PlayerItem item) Enroll(item.Player.Id!.Value); };
         page.Children.Add(box);

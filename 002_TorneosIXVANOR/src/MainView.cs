@@ -84,13 +84,16 @@ public sealed class MainView : UserControl
         page.Children.Add(bottom);
         Content = page;
 
-        // Cuando cambian los datos se recarga la lista.
-        model.PropertyChanged += async (_, e) =>
+        // Cuando cambian los datos se recarga la lista, mientras la vista está en pantalla: al
+        // descargarse suelta el modelo, que si no la mantendría viva y recargando.
+        System.ComponentModel.PropertyChangedEventHandler changed = async (_, e) =>
         {
             // Each data change rebuilds the whole list from the API; nothing is updated in place.
             if (e.PropertyName == nameof(AppModel.ChangeTick)) await LoadAsync();
             if (e.PropertyName == nameof(AppModel.SyncStatus)) ShowSync();
         };
+        Loaded += (_, _) => model.PropertyChanged += changed;
+        Unloaded += (_, _) => model.PropertyChanged -= changed;
         Loaded += async (_, _) => await LoadAsync();
         ShowSync();
     }

@@ -32,7 +32,7 @@ public sealed partial class MainWindow : Window
     {
         await Model.StartAsync();
         // En login/activar NO se abre el streaming.
-        if (Model.Ready)
+        if (Model.Ready && !Model.NeedsLogin && !Model.NeedsActivation)
         {
             Model.Listen(DispatcherQueue);
         }
@@ -43,7 +43,10 @@ public sealed partial class MainWindow : Window
     {
         if (e.PropertyName is nameof(AppModel.Session) or nameof(AppModel.StartupError))
         {
+            var was = shown;
             Show();
+            // Tras el login o la activación, el streaming se abre al llegar a la pantalla principal.
+            if (shown == "main" && was != "main") Model.Listen(DispatcherQueue);
         }
     }
 

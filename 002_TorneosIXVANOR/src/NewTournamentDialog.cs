@@ -116,6 +116,14 @@ public static class NewTournamentDialog
                 deferral.Complete();
                 return;
             }
+            // A size box left empty holds NaN, which would not cast to a player count.
+            if (picked.Any(c => double.IsNaN(c.max.Value)))
+            {
+                Ui.Show(error, "Ponle un tamaño a cada categoría tildada.");
+                args.Cancel = true;
+                deferral.Complete();
+                return;
+            }
 
             // Index 1 is the public option: it sends Registration status and turns on
             // self-registration for every category; index 0 sends a Draft.

@@ -44,18 +44,26 @@ public static class ScheduleDialog
 
         async Task LoadRounds()
         {
-            rounds.Clear();
             if (category.SelectedIndex < 0)
             {
+                rounds.Clear();
                 return;
             }
             // Assumes the selected category has an Id; a null Id throws here.
             var cid = categories[category.SelectedIndex].Id!.Value;
-            var groupsResponse = await model.Api.Categories[cid].Groups.GetAsync();
-            var groups = groupsResponse?.Groups ?? new List<Group>();
+            var groups = new List<Group>();
+            try
+            {
+                var groupsResponse = await model.Api.Categories[cid].Groups.GetAsync();
+                groups = groupsResponse?.Groups ?? new List<Group>();
+            }
+            catch (Exception e)
+            {
+                Ui.Show(error, Ui.Describe(e));
+            }
             Bracket? bracket = null;
             // A failed bracket request, for any reason, is treated as no bracket; a failed groups
-            // request is not caught and ends the load.
+            // request shows in the error bar and lists no group rounds.
             try
             {
                 bracket = await model.Api.Categories[cid].Bracket.GetAsync();
@@ -65,14 +73,22 @@ public static class ScheduleDialog
                 // Una categoría puede no tener llave: se programa por grupos.
             }
 
+            // A load overtaken by another change of category leaves the list to the newer one. The
+            // list is cleared only here, with nothing awaited until it is refilled, so two loads
+            // never mix their rounds.
+            if (categories[category.SelectedIndex].Id != cid)
+            {
+                return;
+            }
+            rounds.Clear();
+
             var all = groups.SelectMany(g => g.Matches ?? new List<Match>())
                 .Where(m => m.Status != Match_status.Approved)
                 .ToList();
-            // Group matches with no round number fall into round 0 here, but the filter below
-            // compares against the raw value, so those matches end up in no list.
+            // Group matches with no round number fall into round 0, in the listing and the filter.
             foreach (var r in all.Select(m => m.Round ?? 0).Distinct().Order())
             {
-                rounds.Add(($"Grupos · ronda {r}", all.Where(m => m.Round == r).ToList()));
+                rounds.Add(($"Grupos · ronda {r}", all.Where(m => (m.Round ?? 0) == r).ToList()));
             }
 
             foreach (var bracketRound in bracket?.Rounds ?? new List<Bracket_rounds>())
@@ -103,7 +119,8 @@ public static class ScheduleDialog
             // The chosen time is applied to today's date and given the tournament time zone's
             // offset for that moment, so the schedule is always for today regardless of the
             // machine's zone.
-            var today = DateTime.Today.Add(start.Time);
+            // Unspecified kind, so the offset may differ from the machine's own.
+            var today = DateTime.SpecifyKind(DateTime.Today.Add(start.Time), DateTimeKind.Unspecified);
             // The number boxes are truncated to int; with values of 1 first table, 4 tables and 25
             // minutes, the slot layout comes from RoundPlan.
             var plan = new RoundPlan(new DateTimeOffset(today, Ui.ChileTz.GetUtcOffset(today)), (int)first.Value, (int)tables.Value, (int)minutes.Value);

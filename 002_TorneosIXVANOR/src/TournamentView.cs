@@ -39,8 +39,11 @@ public sealed class TournamentView : UserControl
         };
 
         // Any change announced through ChangeTick reloads this view, but only while it is in the
-        // visual tree; an unloaded view waits for its next Loaded.
-        model.PropertyChanged += async (_, e) => { if (e.PropertyName == nameof(model.ChangeTick) && IsLoaded) await LoadAsync(); };
+        // visual tree; an unloaded view waits for its next Loaded. The handler is attached at
+        // Loaded and detached at Unloaded, so the shared model does not keep a discarded view.
+        System.ComponentModel.PropertyChangedEventHandler changed = async (_, e) => { if (e.PropertyName == nameof(model.ChangeTick) && IsLoaded) await LoadAsync(); };
+        Loaded += (_, _) => model.PropertyChanged += changed;
+        Unloaded += (_, _) => model.PropertyChanged -= changed;
         Loaded += async (_, _) => await LoadAsync();
     }
 
