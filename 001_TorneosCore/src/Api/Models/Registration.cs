@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Kiota.Abstractions.Serialization;
 using TorneosCore.Api.Models;
-using TorneosCore.Api.Models;
-using TorneosCore.Api.Models;
-using TorneosCore.Api.Models;
 namespace TorneosCore.Api.Models {
     // Kiota model for a registration; every property is nullable, so a field missing from the JSON
     // stays null rather than taking a default.

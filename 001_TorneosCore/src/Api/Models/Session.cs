@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Kiota.Abstractions.Serialization;
 using TorneosCore.Api.Models;
-using TorneosCore.Api.Models;
-using TorneosCore.Api.Models;
 namespace TorneosCore.Api.Models {
     // Kiota model for a signed-in session, grouping device, licence and user details with two
     // flags.

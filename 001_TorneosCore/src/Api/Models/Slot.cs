@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Kiota.Abstractions.Serialization;
 using TorneosCore.Api.Models;
-using TorneosCore.Api.Models;
 namespace TorneosCore.Api.Models {
     // Kiota model for a bracket slot; Player is a PlayerRef, not the full Player used by
     // Registration.

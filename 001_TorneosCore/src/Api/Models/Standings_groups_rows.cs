@@ -48,7 +48,7 @@ namespace TorneosCore.Api.Models {
         /// </summary>
         /// <returns>A <see cref="global::TorneosCore.Api.Models.Standings_groups_rows"/></returns>
         /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
-        public static new global::TorneosCore.Api.Models.Standings_groups_rows CreateFromDiscriminatorValue(IParseNode parseNode)
+        public static global::TorneosCore.Api.Models.Standings_groups_rows CreateFromDiscriminatorValue(IParseNode parseNode)
         {
             // The node is only checked, never read: this type has no subtypes, so every payload
             // yields the same concrete class.

@@ -42,7 +42,7 @@ namespace TorneosCore.Api.Models {
         /// </summary>
         /// <returns>A <see cref="global::TorneosCore.Api.Models.SyncStatus"/></returns>
         /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
-        public static new global::TorneosCore.Api.Models.SyncStatus CreateFromDiscriminatorValue(IParseNode parseNode)
+        public static global::TorneosCore.Api.Models.SyncStatus CreateFromDiscriminatorValue(IParseNode parseNode)
         {
             // The discriminator is never consulted; the result is always a plain SyncStatus.
             _ = parseNode ?? throw new ArgumentNullException(nameof(parseNode));

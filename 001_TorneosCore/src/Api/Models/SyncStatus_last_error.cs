@@ -30,7 +30,7 @@ namespace TorneosCore.Api.Models {
         /// </summary>
         /// <returns>A <see cref="global::TorneosCore.Api.Models.SyncStatus_last_error"/></returns>
         /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
-        public static new global::TorneosCore.Api.Models.SyncStatus_last_error CreateFromDiscriminatorValue(IParseNode parseNode)
+        public static global::TorneosCore.Api.Models.SyncStatus_last_error CreateFromDiscriminatorValue(IParseNode parseNode)
         {
             // The parse node is required only as a guard; it plays no part in choosing the type.
             _ = parseNode ?? throw new ArgumentNullException(nameof(parseNode));

@@ -71,7 +71,7 @@ namespace TorneosCore.Api.Models {
         /// </summary>
         /// <returns>A <see cref="global::TorneosCore.Api.Models.Tournament"/></returns>
         /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
-        public static new global::TorneosCore.Api.Models.Tournament CreateFromDiscriminatorValue(IParseNode parseNode)
+        public static global::TorneosCore.Api.Models.Tournament CreateFromDiscriminatorValue(IParseNode parseNode)
         {
             // Always builds a Tournament, since the node is not used to pick a subtype.
             _ = parseNode ?? throw new ArgumentNullException(nameof(parseNode));

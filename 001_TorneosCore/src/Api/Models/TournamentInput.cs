@@ -53,7 +53,7 @@ namespace TorneosCore.Api.Models {
         /// </summary>
         /// <returns>A <see cref="global::TorneosCore.Api.Models.TournamentInput"/></returns>
         /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
-        public static new global::TorneosCore.Api.Models.TournamentInput CreateFromDiscriminatorValue(IParseNode parseNode)
+        public static global::TorneosCore.Api.Models.TournamentInput CreateFromDiscriminatorValue(IParseNode parseNode)
         {
             // The node goes unused beyond the null check; every payload maps to TournamentInput.
             _ = parseNode ?? throw new ArgumentNullException(nameof(parseNode));
