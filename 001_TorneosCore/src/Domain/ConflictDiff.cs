@@ -16,16 +16,16 @@ public static class ConflictDiff
     // Texto legible de un valor de campo.
     public static string Display(object? v) => v switch
     {
-        null or Microsoft.Kiota.Abstractions.Serialization.UntypedNull => "—",
+        null or UntypedNull => "—",
         bool b => b ? "sí" : "no",
-        Microsoft.Kiota.Abstractions.Serialization.UntypedBoolean b => b.GetValue() ? "sí" : "no",
+        UntypedBoolean b => b.GetValue() ? "sí" : "no",
         string s => s.Length == 0 ? "—" : s,
-        Microsoft.Kiota.Abstractions.Serialization.UntypedString s => string.IsNullOrEmpty(s.GetValue()) ? "—" : s.GetValue()!,
-        Microsoft.Kiota.Abstractions.Serialization.UntypedInteger i => i.GetValue().ToString(),
-        Microsoft.Kiota.Abstractions.Serialization.UntypedLong l => l.GetValue().ToString(),
-        Microsoft.Kiota.Abstractions.Serialization.UntypedDouble d => d.GetValue() == Math.Round(d.GetValue()) ? ((long)d.GetValue()).ToString() : d.GetValue().ToString(),
-        Microsoft.Kiota.Abstractions.Serialization.UntypedDecimal d => d.GetValue().ToString("0.##"),
-        Microsoft.Kiota.Abstractions.Serialization.UntypedArray a => string.Join(" ", a.GetValue().Select(x => x is UntypedObject o ? $"{Display(Get(o.GetValue(), "p1"))}-{Display(Get(o.GetValue(), "p2"))}" : Display(x))),
+        UntypedString s => string.IsNullOrEmpty(s.GetValue()) ? "—" : s.GetValue()!,
+        UntypedInteger i => i.GetValue().ToString(),
+        UntypedLong l => l.GetValue().ToString(),
+        UntypedDouble d => d.GetValue() == Math.Round(d.GetValue()) ? ((long)d.GetValue()).ToString() : d.GetValue().ToString(),
+        UntypedDecimal d => d.GetValue().ToString("0.##"),
+        UntypedArray a => string.Join(" ", a.GetValue().Select(x => x is UntypedObject o ? $"{Display(Get(o.GetValue(), "p1"))}-{Display(Get(o.GetValue(), "p2"))}" : Display(x))),
         IConvertible c => c.ToString(CultureInfo.InvariantCulture),
         _ => v.ToString() ?? "—",
     };
@@ -40,8 +40,8 @@ public static class ConflictDiff
     {
         // Union of both key sets, so a field present on only one side still gets a row; a null map
         // contributes no keys.
-        var caja = (local?.Keys ?? new List<string>()).Union(server?.Keys ?? new List<string>());
-        var visibles = caja.Where(k => !Hidden.Contains(k)).ToList();
+        var keys = (local?.Keys ?? new List<string>()).Union(server?.Keys ?? new List<string>());
+        var visibles = keys.Where(k => !Hidden.Contains(k)).ToList();
         // A null local map shows "(no existe)" and a null server map shows "(borrado)" for every
         // field, instead of the value text.
         return visibles.Select(k => new FieldChange(

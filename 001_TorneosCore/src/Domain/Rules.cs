@@ -65,11 +65,11 @@ public sealed record RoundPlan(DateTimeOffset? StartsAt, int FirstTable = 1, int
         var t = Math.Max(1, Tables); var first = Math.Max(1, FirstTable);
         // Matches fill every table before time moves on. With 4 tables, index 5 goes to block 1,
         // which is table 2 at 25 minutes past the start.
-        var firstBlock = index / t;
+        var block = index / t;
         // The table number is capped at 999.
         var table = Math.Min(first + (index % t), 999);
         // With no start time, the match gets a table but no time.
-        var at = StartsAt?.AddMinutes(firstBlock * SlotMinutes);
+        var at = StartsAt?.AddMinutes(block * SlotMinutes);
         return (table, at);
     }
 }
