@@ -141,7 +141,7 @@ public static class NewTournamentDialog
                     City = string.IsNullOrWhiteSpace(city.Text) ? null : city.Text.Trim(),
                     Status = isOpen ? TournamentInput_status.Registration : TournamentInput_status.Draft,
                     Categories = picked.Select(c => Input(Draft(
-                        ((ContentControl)c.on).Content!.ToString()!,
+                        c.on.Content!.ToString()!,
                         c.format.SelectedIndex,
                         (int)c.max.Value), isOpen)).ToList(),
                 });

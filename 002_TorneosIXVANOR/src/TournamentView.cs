@@ -92,7 +92,7 @@ public sealed class TournamentView : UserControl
             var bar = new InfoBar
             {
                 Severity = InfoBarSeverity.Warning, IsOpen = true, IsClosable = false,
-                Title = $"{tournament.Sync.OpenConflicts} cambios de la web por revisar",
+                Title = $"{sync.OpenConflicts} cambios de la web por revisar",
             };
             bar.ActionButton = Ui.Plain("Revisar", async () =>
             {
