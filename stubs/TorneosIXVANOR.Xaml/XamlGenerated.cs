@@ -1,5 +1,5 @@
 // Stands in, off Windows only, for what the XAML compiler generates from
-// 002_TorneosIXVANOR/src/App.xaml and src/MainWindow.xaml. That compiler is a Windows program,
+// TorneosIXVANOR/src/App.xaml and src/MainWindow.xaml. That compiler is a Windows program,
 // so on Linux the app is only compiled, as a check; TorneosIXVANOR.csproj includes this file
 // only when '$(OS)' != 'Windows_NT', and on Windows the real generated code takes its place.
 namespace TorneosIXVANOR;
